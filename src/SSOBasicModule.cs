@@ -180,6 +180,7 @@ namespace GarviNix.SSO
 			//Main Routine	
 			bool OKBefor = false;
 			SSOResult =0;
+			SSOMessage = "";
 			RedirToPELNOTECPortal = false;
 			UserRequest = app.Context.Request.Url.ToString() ;
 			ClientIP = HttpContext.Current.Request.UserHostAddress ;
