@@ -27,7 +27,8 @@ namespace GarviNix.SSO.Tests
 			var start = new ProcessStartInfo("bash", string.Join(" ", new[] { "site/start.sh",
 				"/iapnoconfig:" + Path.Combine(apps, "iap-noconfig"),
 				"/gznoconfig:" + Path.Combine(apps, "gz-noconfig"),
-				"/gzwrongpass:" + Path.Combine(apps, "gz-wrongpass") }))
+				"/gzwrongpass:" + Path.Combine(apps, "gz-wrongpass"),
+				"/iapgz:" + Path.Combine(apps, "iap-gz") }))
 			{ WorkingDirectory = Top, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
 			host = Process.Start(start);
 			host.OutputDataReceived += (s, e) => { };

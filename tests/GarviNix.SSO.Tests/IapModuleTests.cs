@@ -70,6 +70,16 @@ namespace GarviNix.SSO.Tests
 		}
 
 		[Fact]
+		public void OnTheIapSystemOfCompanyGzThePassportPassesAtOnceAndARefusedTokenGoesToThePortal()
+		{
+			Assert.Equal("UserID=U1002;Account=lisi;", Body(host.Get("/iapgz/Default.aspx", IapCookie("__GZIAMS-Passport__", "U1002|lisi||SSO"))).Trim());
+			Assert.Equal("<script language=javascript>top.location.replace('http://iams.operator.example/login.aspx?userRequest="
+				+ "http%3a%2f%2f127.0.0.1%3a8080%2fiapgz%2fDefault.aspx')</script>", Body(host.Get("/iapgz/Default.aspx")));
+			Assert.Equal("<script language=javascript>top.location='http://portal.operator.example';</script>",
+				Body(host.Get("/iapgz/Default.aspx", "iPlanetDirectoryPro=TOKEN-NOBODY")));
+		}
+
+		[Fact]
 		public void AppCookieOfAFirstResponsePassesASecondRequest()
 		{
 			string appCookie = SetCookie(host.Get("/iap/Default.aspx", "iPlanetDirectoryPro=TOKEN-ZHANGSAN"), AppCookie);
