@@ -7,17 +7,13 @@ site=$(cd "$(dirname "$0")" && pwd)
 top=$(dirname "$site")
 dotnet build "$top/src" -nologo -v q
 dotnet build "$top/stubs/IamsStandIn" -nologo -v q
-apps=/iap:$site/iap,/gz:$site/gz,/sd:$site/sd
-for dir in iap gz sd; do mkdir -p "$site/$dir/bin"; cp "$top/src/bin/Debug/net48/GarviNix.SSO.dll" "$site/$dir/bin/"; done
-for extra in "$@"; do
-    mkdir -p "${extra#*:}/bin"; cp "$top/src/bin/Debug/net48/GarviNix.SSO.dll" "${extra#*:}/bin/"
-    apps=$apps,$extra
-done
+apps=(/iap:"$site/iap" /gz:"$site/gz" /sd:"$site/sd" "$@")
+for app in "${apps[@]}"; do mkdir -p "${app#*:}/bin"; cp "$top/src/bin/Debug/net48/GarviNix.SSO.dll" "${app#*:}/bin/"; done
 mkdir -p "$site/logs" "$site/tmp"
 cd "$site"
 trap 'kill $(jobs -p) 2>/dev/null; wait' EXIT
 trap 'exit 0' INT TERM
 (cd "$top/stubs/IamsStandIn" && exec dotnet bin/Debug/net10.0/IamsStandIn.dll) &
-fastcgi-mono-server4 /applications=$apps /socket=tcp:127.0.0.1:9000 &
+fastcgi-mono-server4 /applications="$(IFS=,; echo "${apps[*]}")" /socket=tcp:127.0.0.1:9000 &
 nginx -p "$site" -c "$site/nginx.conf" -e stderr -g 'daemon off;' &
 wait
