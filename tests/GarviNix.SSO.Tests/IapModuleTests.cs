@@ -45,8 +45,8 @@ namespace GarviNix.SSO.Tests
 		{
 			var response = host.Get("/iap/Default.aspx", "iPlanetDirectoryPro=TOKEN-ZHANGSAN");
 			Assert.Equal("UserID=U1001;Account=zhangsan;", Body(response).Trim());
-			Assert.StartsWith("$IAPSSO_APP_Cookies$|U1001|zhangsan|DEMOIAP|", Functions.GetDecryptStr(Uri.UnescapeDataString(SetCookie(response, AppCookie))));
-			Assert.StartsWith("$IAPSSO_Flag_Cookies$|U1001|zhangsan|DEMOIAP|", Functions.GetDecryptStr(Uri.UnescapeDataString(SetCookie(response, FlagCookie))));
+			Assert.StartsWith("$IAPSSO_APP_Cookies$|U1001|zhangsan|DEMOIAP|", Functions.GetDecryptStr(System.Web.HttpUtility.UrlDecode(SetCookie(response, AppCookie))));
+			Assert.StartsWith("$IAPSSO_Flag_Cookies$|U1001|zhangsan|DEMOIAP|", Functions.GetDecryptStr(System.Web.HttpUtility.UrlDecode(SetCookie(response, FlagCookie))));
 		}
 
 		[Fact]
