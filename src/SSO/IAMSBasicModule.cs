@@ -329,6 +329,7 @@ namespace GarviNix.SSO
                         app.CompleteRequest();
                     }
                     break;
+                case 4:
                 case 3:
                     ctx.Response.Clear();
                     ctx.Response.Write(errorMsg);

@@ -34,6 +34,9 @@ namespace GarviNix.SSO.Tests
 			Assert.Equal("对不起，你无权访问该系统，系统ID：DEMOGZ", Body(noRight));
 			Assert.Null(SetCookie(noRight, GzToken));
 			Assert.Equal("用户数据错误，此账号在本地无对应的用户数据，登录账号：wangwu", Body(host.Get("/gz/Default.aspx", "iPlanetDirectoryPro=TOKEN-WANGWU")));
+			var refused = host.Get("/gz/Default.aspx", "iPlanetDirectoryPro=TK-FORGED-00");
+			Assert.Equal("省公司认证返回失败，附加信息：token not valid or expired: TK-FORGED-00", Body(refused));
+			Assert.Null(SetCookie(refused, GzToken));
 		}
 
 		[Fact]
