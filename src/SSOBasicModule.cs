@@ -823,7 +823,7 @@ namespace GarviNix.SSO
 				//判断是否正则表达式
 				System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(ignoreStr, System.Text.RegularExpressions.RegexOptions.IgnoreCase); 
 				System.Text.RegularExpressions.Match match = regex.Match(requestURL); 
-				if(match.Success) return true;
+				if(match.Success && (requestURL.IndexOf("?") < 0 || match.Index < requestURL.IndexOf("?"))) return true;
 				else return false;
 			}
 			else if( (ignoreStr != null) && (ignoreStr!=""))
@@ -843,7 +843,7 @@ namespace GarviNix.SSO
 				//判断是否正则表达式
 				System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(ignoreStr, System.Text.RegularExpressions.RegexOptions.IgnoreCase); 
 				System.Text.RegularExpressions.Match match = regex.Match(requestURL); 
-				if(match.Success) return true;
+				if(match.Success && (requestURL.IndexOf("?") < 0 || match.Index < requestURL.IndexOf("?"))) return true;
 				else return false;
 			}
 			else {return false;}
@@ -861,12 +861,12 @@ namespace GarviNix.SSO
 			else
 			{
 				//处理规则
-				if (ignoreURL.IndexOf(";")>0) 
+				if (ignoreURL.IndexOf(";")>=0) 
 				{
 					string[] ignoreURLs = ignoreURL.Split(";".ToCharArray());
 					for (int i=0; i < ignoreURLs.Length; i++)
 					{
-						if( checkByRegex(ignoreURLs[i].ToLower(),requestURL.ToLower() ) ) return true;
+						if( checkByRegex(ignoreURLs[i].Trim().ToLower(),requestURL.ToLower() ) ) return true;
 					}
 					return false;
 				}

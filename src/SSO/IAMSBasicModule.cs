@@ -357,7 +357,7 @@ namespace GarviNix.SSO
                 ignoreStr=ignoreStr.Substring(1);
                 Regex rex = new Regex(ignoreStr, RegexOptions.IgnoreCase);
                 Match m = rex.Match(requestURL);
-                if (m.Success)  return true;
+                if (m.Success && (requestURL.IndexOf("?") < 0 || m.Index < requestURL.IndexOf("?")))  return true;
                 else return false;
             }
             else if (!ignoreStr.Equals(""))
@@ -369,7 +369,7 @@ namespace GarviNix.SSO
                 ignoreStr=ignoreStr.Replace("?","[?]{1}");
                 Regex rex = new Regex(ignoreStr, RegexOptions.IgnoreCase);
                 Match m = rex.Match(requestURL);
-                if (m.Success)  return true;
+                if (m.Success && (requestURL.IndexOf("?") < 0 || m.Index < requestURL.IndexOf("?")))  return true;
                 else return false;
             }
             else return false;
@@ -386,12 +386,12 @@ namespace GarviNix.SSO
             String ignoreList = ConfigurationSettings.AppSettings["__IgnoredUrl__"];	
             if (ignoreList == null || ignoreList.Equals(""))
                 return false;
-            else if (ignoreList.IndexOf(";")>0)
+            else if (ignoreList.IndexOf(";")>=0)
             {				
                 String[] IgnoreListArray = ignoreList.Split(new Char[]{';'});
                 for (int i=0;i<IgnoreListArray.Length;i++)
                 {
-                    if ( checkByRegex(IgnoreListArray[i].ToLower(),requestURL.ToLower()))
+                    if ( checkByRegex(IgnoreListArray[i].Trim().ToLower(),requestURL.ToLower()))
                         return true;
                 }
                 return false;

@@ -16,6 +16,7 @@ namespace GarviNix.SSO.Tests
 		public void IgnoredPagesPassAndMissingSystemIdIsReported()
 		{
 			Assert.Equal("UserID=;Account=;", Body(host.Get("/gz/Default.aspx?public=1")).Trim());
+			Assert.Contains("top.location.replace", Body(host.Get("/gz/Default.aspx?next=default.aspx?public=1")));
 			Assert.Equal("系统定义关键性错误：没有定义SystemID或CompanyCode请检查 Web.config文件相关键值 ！", Body(host.Get("/gznoconfig/Default.aspx")));
 		}
 

@@ -31,6 +31,8 @@ namespace GarviNix.SSO.Tests
 			Assert.Equal("UserID=;Account=;", Body(host.Get("/iap/Default.aspx?public=1")).Trim());
 			Assert.Equal("UserID=;Account=;", Body(host.Get("/iap/Default.aspx?open")).Trim());
 			Assert.Contains("top.location.replace", Body(host.Get("/iap/Default.aspx?opened")));
+			// a rule matched only in the query string does not make the page public
+			Assert.Contains("top.location.replace", Body(host.Get("/iap/Default.aspx?next=default.aspx?public=1")));
 		}
 
 		[Fact]
