@@ -273,7 +273,8 @@ namespace GarviNix.SSO
             if (!jumpOutProcess)
             {						
                 if (ctx.Request.Cookies != null && ctx.Request.Cookies[personalTokenName] != null
-                    && ctx.Request.Cookies[personalTokenName].Value.ToString() != "")
+                    && ctx.Request.Cookies[personalTokenName].Value.ToString() != ""
+                    && GetDecryptStr(ctx.Server.UrlDecode(ctx.Request.Cookies[personalTokenName].Value.ToString().Trim())).IndexOf("|") > 0)
                 {
                     checkResult = 0;															
                     jumpOutProcess = true;

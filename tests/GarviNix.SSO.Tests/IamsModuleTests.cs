@@ -62,6 +62,8 @@ namespace GarviNix.SSO.Tests
 		public void PersonalTokenPasses()
 		{
 			Assert.Equal("UserID=U1002;Account=lisi;", Body(host.Get("/gz/Default.aspx", IamsCookie(GzToken, "U1002|lisi"))).Trim());
+			// a value that does not decrypt to UserID|Account is no sign-in
+			Assert.Contains("top.location.replace", Body(host.Get("/gz/Default.aspx", GzToken + "=x")));
 		}
 
 		[Fact]
