@@ -373,7 +373,7 @@ namespace GarviNix.SSO
 				
 				//处理分解结果
 				UserID = values[0];
-				LoginID = values[1];
+				LoginID = values.Length > 1 ? values[1] : "";
 				if (values.Length > 3) Owner = values[3];
 				
 			}

@@ -569,7 +569,7 @@ namespace GarviNix.SSO
             {
                 String decryptString = GetDecryptStr(HttpContext.Current.Server.UrlDecode(basicCookie.Value.Trim()));						
                 String[] decryptArray = decryptString.Split(new Char[]{'|'});
-                return decryptArray[1];
+                return decryptArray.Length > 1 ? decryptArray[1] : "";
             }
             else return null;
         }

@@ -56,6 +56,7 @@ namespace GarviNix.SSO.Tests
 			Assert.Equal("UserID=U1001;Account=zhangsan;", Body(response).Trim());
 			Assert.NotNull(SetCookie(response, GzToken));
 			Assert.Equal("", Body(host.Get("/gz/Default.aspx", IamsCookie("__GZIAMS-Passport__", "U1002|lisi"))));
+			Assert.Equal("UserID=U1001;Account=;", Body(host.Get("/gz/Default.aspx", IamsCookie("__GZIAMS-Passport__", "U1001"))).Trim());
 		}
 
 		[Fact]

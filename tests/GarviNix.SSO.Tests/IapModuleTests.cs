@@ -69,6 +69,8 @@ namespace GarviNix.SSO.Tests
 			Assert.Equal("UserID=U1001;Account=zhangsan;", Body(response).Trim());
 			Assert.NotNull(SetCookie(response, AppCookie));
 			Assert.Contains("user lisi may not use system DEMOIAP", Body(host.Get("/iap/Default.aspx", IapCookie(Passport, "U1002|lisi||SSO"))));
+			// a passport without the LoginID goes to the ACL check with an empty account
+			Assert.Equal("<p><font color='#FF0000'>单点登录模块提示：</font>no such user: </p>", Body(host.Get("/iap/Default.aspx", IapCookie(Passport, "U1001"))));
 		}
 
 		[Fact]
