@@ -54,7 +54,7 @@ namespace GarviNix.SSO
 			GZHRManager hrManager=new GZHRManager();
 			UserResult userResult=hrManager.GetUserInfoByAccount(systemid,sysAccount,sysPassword,account);
 
-			if(userResult!=null && userResult.userInfo!=null && userResult.userInfo[0]!=null)
+			if(userResult!=null && userResult.userInfo!=null && userResult.userInfo.Length>0 && userResult.userInfo[0]!=null)
 			{
                 string sUserID = userResult.userInfo[0].UserID;
 				return sUserID;
@@ -71,8 +71,13 @@ namespace GarviNix.SSO
 			GZHRManager hrManager=new GZHRManager();
 			UserResult userResult=hrManager.GetUserInfoByUserID(systemid,sysAccount,sysPassword,userID);
 
-			string sAccount = userResult.userInfo[0].LoginID;
-			return sAccount;
+			if(userResult!=null && userResult.userInfo!=null && userResult.userInfo.Length>0 && userResult.userInfo[0]!=null)
+			{
+				string sAccount = userResult.userInfo[0].LoginID;
+				return sAccount;
+			}
+			else
+				return null;
 		}
 
 		public static string GetUserID()

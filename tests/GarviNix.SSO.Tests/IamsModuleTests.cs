@@ -77,6 +77,7 @@ namespace GarviNix.SSO.Tests
 			Assert.Equal("UserID=U1001;Account=zhangsan;", Body(host.Get("/sd/Default.aspx", ad, "SDDEMOSDToken=" + token)).Trim());
 			Assert.Contains("top.location.replace", Body(host.Get("/sd/Default.aspx", "SDDEMOSDToken=" + token, "iPlanetDirectoryPro=TOKEN-ZHANGSAN")));
 			Assert.Equal("", Body(host.Get("/sd/Default.aspx", IamsCookie("__SDADLogin-Passport__", "U1002|x"))));
+			Assert.Equal("", Body(host.Get("/sd/Default.aspx", IamsCookie("__SDADLogin-Passport__", "U9999|x"))));
 		}
 
 		[Fact]

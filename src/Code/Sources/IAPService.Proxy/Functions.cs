@@ -490,7 +490,7 @@ namespace GarviNix.SSO
 
             if (u1L.appAuth == 0)
             {
-                if (u1L.userInfo != null && u1L.userInfo[0] != null)
+                if (u1L.userInfo != null && u1L.userInfo.Length > 0 && u1L.userInfo[0] != null)
                 {
                     theUserID = u1L.userInfo[0].UserID.Trim();
                 }

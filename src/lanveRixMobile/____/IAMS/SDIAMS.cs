@@ -78,7 +78,7 @@ namespace GarviNix.SSO
             UserResult result = myManager.GetUserInfoByAccount(key, mySysAcc, mySysPWSD, account);
             if (result != null)
             {
-                if ((result.userInfo != null) && (result.userInfo[0] != null))
+                if ((result.userInfo != null) && (result.userInfo.Length > 0) && (result.userInfo[0] != null))
                 {
                     MyResult = result.userInfo[0].UserID;//Account轉UserID
                     return MyResult;
@@ -102,7 +102,10 @@ namespace GarviNix.SSO
 
             
             UserResult result = myManager.GetUserInfoByUserID(key,mySysAcc, mySysPWSD, userID);
-            MyResult = result.userInfo[0].LoginID;
+            if (result != null && result.userInfo != null && result.userInfo.Length > 0 && result.userInfo[0] != null)
+                MyResult = result.userInfo[0].LoginID;
+            else
+                MyResult = null;
             return MyResult;
             
         }
