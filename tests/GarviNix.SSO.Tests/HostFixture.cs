@@ -28,7 +28,8 @@ namespace GarviNix.SSO.Tests
 				"/iapnoconfig:" + Path.Combine(apps, "iap-noconfig"),
 				"/gznoconfig:" + Path.Combine(apps, "gz-noconfig"),
 				"/gzwrongpass:" + Path.Combine(apps, "gz-wrongpass"),
-				"/iapgz:" + Path.Combine(apps, "iap-gz") }))
+				"/iapgz:" + Path.Combine(apps, "iap-gz"),
+				"/sddown:" + Path.Combine(apps, "sd-down") }))
 			{ WorkingDirectory = Top, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
 			host = Process.Start(start);
 			host.OutputDataReceived += (s, e) => { };

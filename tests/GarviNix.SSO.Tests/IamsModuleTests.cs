@@ -57,6 +57,8 @@ namespace GarviNix.SSO.Tests
 			Assert.NotNull(SetCookie(response, GzToken));
 			Assert.Equal("", Body(host.Get("/gz/Default.aspx", IamsCookie("__GZIAMS-Passport__", "U1002|lisi"))));
 			Assert.Equal("UserID=U1001;Account=;", Body(host.Get("/gz/Default.aspx", IamsCookie("__GZIAMS-Passport__", "U1001"))).Trim());
+			// the ACL service cannot be reached: the -100 answer, not an exception
+			Assert.Equal("对不起！网络连接异常或您的配置存在问题。", Body(host.Get("/sddown/Default.aspx", IamsCookie("__SDIAMS-Passport__", "U1001|zhangsan"))));
 		}
 
 		[Fact]

@@ -55,10 +55,9 @@ namespace GarviNix.SSO
                 }
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 bResult = -100;
-                throw new Exception(ex.Message, ex.InnerException);
             }
             return bResult;
         }
