@@ -612,7 +612,7 @@ namespace GarviNix.SSO
 					//按配置的地址提示用户重新登录
 					if (Functions.GetConfigValue("__PortalExceptionRedirectURL__") != "")
 					{
-						this.SSOMessage = "<p>对不起，网络出现异常，连接到省公司Portal进行身份验证失败，请重新<a href=\"" + Functions.GetConfigValue("__PortalExceptionRedirectURL__").ToLower() + UserRequest + "\">登录</a>尝试！</p><p><font color='#FF0000'>附加出错信息：</font>" + ex.Message + "</p>";
+						this.SSOMessage = "<p>对不起，网络出现异常，连接到省公司Portal进行身份验证失败，请重新<a href=\"" + Functions.GetConfigValue("__PortalExceptionRedirectURL__").ToLower() + HttpUtility.HtmlAttributeEncode(UserRequest) + "\">登录</a>尝试！</p><p><font color='#FF0000'>附加出错信息：</font>" + ex.Message + "</p>";
 					}
 					else
 					{

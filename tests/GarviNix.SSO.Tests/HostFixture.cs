@@ -29,6 +29,7 @@ namespace GarviNix.SSO.Tests
 				"/gznoconfig:" + Path.Combine(apps, "gz-noconfig"),
 				"/gzwrongpass:" + Path.Combine(apps, "gz-wrongpass"),
 				"/iapgz:" + Path.Combine(apps, "iap-gz"),
+				"/iapportaldown:" + Path.Combine(apps, "iap-portaldown"),
 				"/sddown:" + Path.Combine(apps, "sd-down") }))
 			{ WorkingDirectory = Top, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
 			host = Process.Start(start);

@@ -60,6 +60,9 @@ namespace GarviNix.SSO.Tests
 			Assert.Equal("<p><font color='#FF0000'>单点登录模块提示：</font>连接到省公司Portal进行身份验证失败，省公司返回信息：token not valid or expired: TOKEN-NOBODY</p>",
 				Body(refused));
 			Assert.Null(SetCookie(refused, AppCookie));
+			// portal unreachable, __PortalExceptionRedirect__ on: the request URL stays inside the link's href
+			Assert.Contains("goto=http://127.0.0.1:8080/iapportaldown/Default.aspx?q=&quot;sso&quot;\">登录</a>",
+				Body(host.Get("/iapportaldown/Default.aspx?q=%22sso%22", "iPlanetDirectoryPro=TOKEN-ZHANGSAN")));
 		}
 
 		[Fact]
