@@ -70,7 +70,7 @@ namespace GarviNix.SSO
 					DateTime currentTime = DateTime.Now;
 					TimeSpan  interval = currentTime - TheDate;
 					string FileName = "SSO_" + currentTime.ToString("yyyy-MM-dd").Replace("-","") + ".log";
-					logText = currentTime.ToString() + " | " + logText + " | " + interval.Minutes.ToString() + " | " + interval.Seconds.ToString() + " | " + interval.Milliseconds.ToString()+ " | " + TheDate.ToString() + " \r\n"; 
+					logText = currentTime.ToString() + " | " + logText + " | " + ((int)interval.TotalMinutes).ToString() + " | " + interval.Seconds.ToString() + " | " + interval.Milliseconds.ToString()+ " | " + TheDate.ToString() + " \r\n"; 
 					byte[] wrData = System.Text.Encoding.UTF8.GetBytes(logText);
 					//Write
 					fs = File.Open(LogPath + FileName, FileMode.OpenOrCreate);

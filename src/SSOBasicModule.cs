@@ -186,7 +186,7 @@ namespace GarviNix.SSO
 			ClientIP = HttpContext.Current.Request.UserHostAddress ;
 
 			//step 0 判断配置是否正确
-			if (SystemID.Length == 0)
+			if (SystemID.Length == 0 || IAPSystemID.Length == 0)
 			{ 
 				string ErrMsg = GetSSOConfigValue();
 				if (ErrMsg.Length != 0) 
@@ -630,7 +630,7 @@ namespace GarviNix.SSO
 			if (authResult.authResult == true) 
 			{			
 				//判断是否账户等信息获取错误（有时会获得空的信息）
-				string PortalAccount = authResult.account.Trim().ToLower();
+				string PortalAccount = (authResult.account ?? "").Trim().ToLower();
 				LoginID = PortalAccount;
 
 				//有时会获得空的信息
@@ -1070,7 +1070,7 @@ namespace GarviNix.SSO
 				
 				if (authResult.authResult == true) 
 				{
-					LoginID = authResult.account;
+					LoginID = authResult.account ?? "";
 					if (LoginID.Trim() == "")
 					{
 						UserID = "ERROR：数据错误，省公司接口返回空的登录账号，请稍后再试 ！";
