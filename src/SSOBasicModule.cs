@@ -655,27 +655,27 @@ namespace GarviNix.SSO
 						if(IAPWebLogPath.Length>0) log.WriteLog(IAPWebLogPath, "注意，省公司接口解密后，返回loginid过长：" + this.LoginID);
 					}
 				
-					string gonghaoimport = "";	
-					string SSOSystemIDImport = "";
-					string ownerImport = "";
+					string userIDImport = "";	
+					string loginIDImport = "";
+					string systemIDImport = "";
 					DateTime loginTimeImport = DateTime.Now ;
-					bool WasLogined = false;
+					bool ReCalculate = false;
 					string UserGUID = "";
 				
-					GetFlagCookieValue(ref gonghaoimport, ref SSOSystemIDImport, ref ownerImport ,ref loginTimeImport, ctx);
-					if ((SSOSystemIDImport == "") || (SSOSystemIDImport != PortalAccount ))
+					GetFlagCookieValue(ref userIDImport, ref loginIDImport, ref systemIDImport ,ref loginTimeImport, ctx);
+					if ((loginIDImport == "") || (loginIDImport != PortalAccount ))
 					{
 						//如果 SSO Flag Cookie无效则需要重新计算用户权限
-						WasLogined = true;
+						ReCalculate = true;
 					}
 					else 
 					{
-						WasLogined = false;
-						UserGUID = gonghaoimport; //可以直接从 SSO flag cookie 获得
+						ReCalculate = false;
+						UserGUID = userIDImport; //可以直接从 SSO flag cookie 获得
 					}
 				
 					// To Check Application Access Right
-					if (!WasLogined && IsCookieExisted(GetAppCookieName(), ctx)) 
+					if (!ReCalculate && IsCookieExisted(GetAppCookieName(), ctx)) 
 					{
 						//直接跳过
 						SSOResult = 4;
@@ -683,7 +683,7 @@ namespace GarviNix.SSO
 					else 
 					{
 						//判断应用系统权限
-						CheckAPPAccessRight(PortalAccount, WasLogined);
+						CheckAPPAccessRight(PortalAccount, ReCalculate);
 					}
 				}
 			}
@@ -726,19 +726,19 @@ namespace GarviNix.SSO
 				string UserGUID = "";
 				string LoginID = "";
 				string Owner = "";
-				string gonghaoimport = "";	
-				string SSOSystemIDImport = "";
-				string ownerImport = "";			
+				string userIDImport = "";	
+				string loginIDImport = "";
+				string systemIDImport = "";			
 				DateTime loginTimeImport = DateTime.Now ;
-				bool WasLogined = false;
+				bool ReCalculate = false;
 				
 				// To Read IAP Cookie
 				GetIAPCookieValue(ref UserGUID, ref LoginID, ref Owner, ctx); 
 				this.LoginID = LoginID;
 				this.UserID = UserGUID;
-				GetFlagCookieValue(ref gonghaoimport, ref SSOSystemIDImport, ref ownerImport ,ref loginTimeImport, ctx);
+				GetFlagCookieValue(ref userIDImport, ref loginIDImport, ref systemIDImport ,ref loginTimeImport, ctx);
 				//intelligent demarcation
-				if (SSOSystemIDImport.Trim()=="" && Owner.Trim().ToUpper()!="IAP") WasLogined = true;
+				if (loginIDImport.Trim()=="" && Owner.Trim().ToUpper()!="IAP") ReCalculate = true;
 			
 				// To Check Application Access Right
 				if (SystemID == IAPSystemID) 
@@ -758,7 +758,7 @@ namespace GarviNix.SSO
 					else 
 					{
 						//重新看IAS权限吧
-						CheckAPPAccessRight(LoginID, WasLogined);
+						CheckAPPAccessRight(LoginID, ReCalculate);
 						return;  
 					}
 				}
