@@ -450,49 +450,41 @@ namespace GarviNix.SSO
     {
         public static string GetConfigValue(string key)
         {
-            string t1 = "";
-            t1 = System.Configuration.ConfigurationSettings.AppSettings[key];
-            if (t1 == null) t1 = "";
-            return t1.Trim();
+            string theValue = System.Configuration.ConfigurationSettings.AppSettings[key];
+            if (theValue == null) theValue = "";
+            return theValue.Trim();
         }
 
         public static string GetEncryptStr(string str)
         {
             string theKeyword = "<ENCRYPT_KEY>";
-            BrirolorEncrypt theFys = new BrirolorEncrypt(theKeyword);
+            BrirolorEncrypt theCipher = new BrirolorEncrypt(theKeyword);
 
-            string theOutput = "";
-            theOutput = theFys.encryptCode(str, theKeyword);
-
-            return theOutput;
+            return theCipher.encryptCode(str, theKeyword);
         }
 
         public static string GetDecryptStr(string str)
         {
             string theKeyword = "<ENCRYPT_KEY>";
-            BrirolorEncrypt theFys = new BrirolorEncrypt(theKeyword);
+            BrirolorEncrypt theCipher = new BrirolorEncrypt(theKeyword);
 
-            string theOutput = "";
-            theOutput = theFys.decryptCode(str, theKeyword);
-
-            return theOutput;
+            return theCipher.decryptCode(str, theKeyword);
         }
 
         public static string GetUserIDByLoginID(string SystemID, string wsAccount, string wsPassword, string LoginID)
         {
             string theUserID = "";
 
-            GarviNix.SSO.HRManager HRManager = new SSO.HRManager();
-            GarviNix.SSO.UserResult u1L = new SSO.UserResult();
+            HRManager theHRManager = new HRManager();
 
-            HRManager.Url = Functions.GetIAPWebServiceURL("HRManager.asmx");
-            u1L = HRManager.GetUserInfoByAccount(SystemID, wsAccount, wsPassword, LoginID);
+            theHRManager.Url = Functions.GetIAPWebServiceURL("HRManager.asmx");
+            UserResult theUserResult = theHRManager.GetUserInfoByAccount(SystemID, wsAccount, wsPassword, LoginID);
 
-            if (u1L.appAuth == 0)
+            if (theUserResult.appAuth == 0)
             {
-                if (u1L.userInfo != null && u1L.userInfo.Length > 0 && u1L.userInfo[0] != null)
+                if (theUserResult.userInfo != null && theUserResult.userInfo.Length > 0 && theUserResult.userInfo[0] != null)
                 {
-                    theUserID = u1L.userInfo[0].UserID.Trim();
+                    theUserID = theUserResult.userInfo[0].UserID.Trim();
                 }
                 else
                 {

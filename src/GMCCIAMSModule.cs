@@ -18,9 +18,8 @@ namespace GarviNix.SSO
 		/// </returns>
 		public static string GetUserID() 
 		{
-			GMCCIAMSModule classObj = new GMCCIAMSModule();
-			string result = classObj.GetBasicUserID();
-			return result;
+			GMCCIAMSModule module = new GMCCIAMSModule();
+			return module.GetBasicUserID();
 		}
 		
 		/// <summary>
@@ -31,9 +30,8 @@ namespace GarviNix.SSO
 		/// </returns>
 		public static string GetUserAccount() 
 		{
-			GMCCIAMSModule classObj = new GMCCIAMSModule();
-			string result = classObj.GetBasicLoginID();
-			return result;
+			GMCCIAMSModule module = new GMCCIAMSModule();
+			return module.GetBasicLoginID();
 		}
 	
 	}

@@ -115,8 +115,8 @@ namespace GarviNix.SSO
         /// <returns> User ID</returns>
         public static String GetUserID()
         {
-            SDIAMSModule myClass = new SDIAMSModule();
-            return myClass.GetBasicUserID();
+            SDIAMSModule module = new SDIAMSModule();
+            return module.GetBasicUserID();
         }
         /// <summary>
         /// 取得目前登入使用者代號 / 帳號
@@ -124,8 +124,8 @@ namespace GarviNix.SSO
         /// <returns> Account</returns>
         public static String GetUserAccount()
         {
-            SDIAMSModule myClass = new SDIAMSModule();
-            return myClass.GetBasicUserAccount();
+            SDIAMSModule module = new SDIAMSModule();
+            return module.GetBasicUserAccount();
         }
     }
 }

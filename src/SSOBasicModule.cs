@@ -776,7 +776,6 @@ namespace GarviNix.SSO
 		private void CheckAPPAccessRight(string LoginID, bool ReCalculate) 
 		{
 			//Check APP Access Right
-			CheckResult checkRight = new CheckResult();
 			ACL acl = new ACL();	
 			acl.Url = Functions.GetIAPWebServiceURL("acl.asmx") ;
 
@@ -784,7 +783,7 @@ namespace GarviNix.SSO
 			DateTime startTime = DateTime.Now;
 
 			//check right
-			checkRight = acl.CheckUserAccessRight3(SystemID, wsAccount , wsPassword, LoginID.Trim(), SystemID, ReCalculate);
+			CheckResult checkRight = acl.CheckUserAccessRight3(SystemID, wsAccount , wsPassword, LoginID.Trim(), SystemID, ReCalculate);
 
 			//writer log
 			if(!this.SSODebugLogPath.Equals("")) this.log.WriteLog(this.SSODebugLogPath, SystemID + " | " + ClientIP + " | this.CheckUserAppAccessRight3(" + (ReCalculate==true?"true":"false") + ") | " + UserRequest, startTime);
