@@ -56,8 +56,7 @@ namespace GarviNix.SSO
 
 			if(userResult!=null && userResult.userInfo!=null && userResult.userInfo.Length>0 && userResult.userInfo[0]!=null)
 			{
-                string sUserID = userResult.userInfo[0].UserID;
-				return sUserID;
+				return userResult.userInfo[0].UserID;
 			}
 			else
 				return null;
@@ -73,8 +72,7 @@ namespace GarviNix.SSO
 
 			if(userResult!=null && userResult.userInfo!=null && userResult.userInfo.Length>0 && userResult.userInfo[0]!=null)
 			{
-				string sAccount = userResult.userInfo[0].LoginID;
-				return sAccount;
+				return userResult.userInfo[0].LoginID;
 			}
 			else
 				return null;

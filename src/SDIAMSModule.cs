@@ -32,34 +32,34 @@ namespace GarviNix.SSO
         ///<returns>成功, 0, 失敗, 非0,重登, -100</returns>
         override protected Int32 CheckUserAppAccessRight(string userID, string systemID)
         {
-            String myKEY, mySysAcc,mySysPWSD;
-            Int32 bResult;
+            String mySystemID, mySysAcc,mySysPWSD;
+            Int32 iResult;
             try
             {
-                myKEY = System.Configuration.ConfigurationSettings.AppSettings["__SystemID__"];
+                mySystemID = System.Configuration.ConfigurationSettings.AppSettings["__SystemID__"];
                 mySysAcc = System.Configuration.ConfigurationSettings.AppSettings["__SysAccount__"];
                 mySysPWSD = System.Configuration.ConfigurationSettings.AppSettings["__SysPassword__"];
 
                 SDACL mySDACL = new SDACL();
 
-                CheckResult result = mySDACL.CheckUserAccessRight(myKEY, mySysAcc, mySysPWSD, userID, systemID);
+                CheckResult result = mySDACL.CheckUserAccessRight(mySystemID, mySysAcc, mySysPWSD, userID, systemID);
 
                 if (result.returnValue == true)
-                    bResult = 0;
+                    iResult = 0;
                 else
                 {
                     if (result.appAuth == 0) //確定系統沒有使用這個類別值，所以將它設定給一個固定值-1，以讓呼叫端只需檢查-100，和相反的哪一個
-                        bResult = -1;
+                        iResult = -1;
                     else
-                        bResult = result.appAuth;
+                        iResult = result.appAuth;
                 }
 
             }
             catch (Exception)
             {
-                bResult = -100;
+                iResult = -100;
             }
-            return bResult;
+            return iResult;
         }
 
         ///<summary>
@@ -67,20 +67,18 @@ namespace GarviNix.SSO
         ///</summary>
         override protected string GetUserIDByAccount(string account)
         {
-            String MyResult;
-            String key = System.Configuration.ConfigurationSettings.AppSettings["__SystemID__"];
+            String mySystemID = System.Configuration.ConfigurationSettings.AppSettings["__SystemID__"];
             String mySysAcc = System.Configuration.ConfigurationSettings.AppSettings["__SysAccount__"];
             String mySysPWSD = System.Configuration.ConfigurationSettings.AppSettings["__SysPassword__"];
 
             SDHRManager myManager = new SDHRManager();
 
-            UserResult result = myManager.GetUserInfoByAccount(key, mySysAcc, mySysPWSD, account);
+            UserResult result = myManager.GetUserInfoByAccount(mySystemID, mySysAcc, mySysPWSD, account);
             if (result != null)
             {
                 if ((result.userInfo != null) && (result.userInfo.Length > 0) && (result.userInfo[0] != null))
                 {
-                    MyResult = result.userInfo[0].UserID;//Account轉UserID
-                    return MyResult;
+                    return result.userInfo[0].UserID;//Account轉UserID
                 }
                 else
                     return null;
@@ -93,14 +91,14 @@ namespace GarviNix.SSO
         {
             String MyResult;
             
-            String key = System.Configuration.ConfigurationSettings.AppSettings["__SystemID__"];
+            String mySystemID = System.Configuration.ConfigurationSettings.AppSettings["__SystemID__"];
             String mySysAcc = System.Configuration.ConfigurationSettings.AppSettings["__SysAccount__"];
             String mySysPWSD = System.Configuration.ConfigurationSettings.AppSettings["__SysPassword__"];
 
             SDHRManager myManager = new SDHRManager();
 
             
-            UserResult result = myManager.GetUserInfoByUserID(key,mySysAcc, mySysPWSD, userID);
+            UserResult result = myManager.GetUserInfoByUserID(mySystemID,mySysAcc, mySysPWSD, userID);
             if (result != null && result.userInfo != null && result.userInfo.Length > 0 && result.userInfo[0] != null)
                 MyResult = result.userInfo[0].LoginID;
             else
