@@ -634,7 +634,7 @@ namespace GarviNix.SSO
 				LoginID = PortalAccount;
 
 				//有时会获得空的信息
-				if (PortalAccount == null || PortalAccount.Trim() == "")
+				if (PortalAccount == "")
 				{
 					this.SSOResult = -3;
 					this.SSOMessage = "数据错误，省公司接口返回空的登录账号，请稍后再试 ！";
